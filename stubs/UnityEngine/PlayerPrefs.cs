@@ -1,0 +1,32 @@
+// Unity engine stand-in: stored preferences, kept in memory.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	/// <summary>
+	/// Integers stored by key.
+	/// </summary>
+	public static class PlayerPrefs
+	{
+		private static Dictionary<string, int> values = new Dictionary<string, int>();
+
+		public static int GetInt(string key)
+		{
+			int value;
+			values.TryGetValue(key, out value);
+			return value;
+		}
+
+		public static void SetInt(string key, int value)
+		{
+			values[key] = value;
+		}
+
+		/// <summary>
+		/// Nothing to write: the values live in memory.
+		/// </summary>
+		public static void Save()
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+// Unity engine stand-in: random numbers.
+namespace UnityEngine
+{
+	/// <summary>
+	/// Random numbers in a range.
+	/// </summary>
+	public static class Random
+	{
+		private static System.Random random = new System.Random();
+
+		/// <summary>
+		/// The upper bound is excluded.
+		/// </summary>
+		public static int Range(int min, int max)
+		{
+			return random.Next(min, max);
+		}
+
+		public static float Range(float min, float max)
+		{
+			return min + (float)random.NextDouble() * (max - min);
+		}
+	}
+}

@@ -1,0 +1,69 @@
+// Unity engine stand-in: a 3D vector.
+namespace UnityEngine
+{
+	/// <summary>
+	/// A point or direction in 3D.
+	/// </summary>
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 zero
+		{
+			get { return new Vector3(0f, 0f, 0f); }
+		}
+
+		public static Vector3 left
+		{
+			get { return new Vector3(-1f, 0f, 0f); }
+		}
+
+		public static Vector3 right
+		{
+			get { return new Vector3(1f, 0f, 0f); }
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 operator *(Vector3 a, float factor)
+		{
+			return new Vector3(a.x * factor, a.y * factor, a.z * factor);
+		}
+
+		public static bool operator ==(Vector3 a, Vector3 b)
+		{
+			return a.x == b.x && a.y == b.y && a.z == b.z;
+		}
+
+		public static bool operator !=(Vector3 a, Vector3 b)
+		{
+			return !(a == b);
+		}
+
+		/// <summary>
+		/// The step t is clamped to 0..1.
+		/// </summary>
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+		{
+			t = System.Math.Clamp(t, 0f, 1f);
+			return a + (b - a) * t;
+		}
+	}
+}

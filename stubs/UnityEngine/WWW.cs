@@ -1,0 +1,34 @@
+// Unity engine stand-in: a web request, a real HTTP GET.
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+	/// <summary>
+	/// GETs the URL in the background; a new client per request, so the proxy setting applies.
+	/// </summary>
+	public class WWW
+	{
+		private Task<string> request;
+
+		public WWW(string url)
+		{
+			request = new HttpClient().GetStringAsync(url);
+		}
+
+		public bool isDone
+		{
+			get { return request.IsCompleted; }
+		}
+
+		public string error
+		{
+			get { return request.IsFaulted ? request.Exception.InnerException.Message : null; }
+		}
+
+		public string text
+		{
+			get { return request.IsCompletedSuccessfully ? request.Result : ""; }
+		}
+	}
+}

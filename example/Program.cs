@@ -112,6 +112,7 @@ namespace Example
 		/// </summary>
 		public static void Frame()
 		{
+			Time.deltaTime = 1f / 30f;
 			List<GameObject> fresh = Active().FindAll(delegate(GameObject g) { return started.Add(g); });
 			Send(fresh, "Awake");
 			Send(fresh, "Start");
@@ -123,7 +124,6 @@ namespace Example
 			Input.buttonsDown.Clear();
 			Input.anyKeyDown = false;
 			Thread.Sleep(33);
-			Time.deltaTime = 1f / 30f;
 			Time.time += Time.deltaTime;
 		}
 

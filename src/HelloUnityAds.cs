@@ -22,6 +22,8 @@ public class HelloUnityAds : MonoBehaviour
 	{
 		get
 		{
+			if (Application.platform == RuntimePlatform.IPhonePlayer)
+				return gameIDIos;
 			return gameIDAndroid;
 		}
 	}

@@ -92,6 +92,10 @@ namespace Core.States
 			// The game's render output must feed the CRT before GameState starts.
 			arcade.SetCRTRenderTexture(kungFury.scene.renderOutput);
 
+			// Booting ends here: the quit prompt listens from now on.
+			KuFuQuitter.listenToBackButton = true;
+			KuFuQuitter.listenToFocusChange = true;
+
 			ChangeState(new GameState());
 		}
 

@@ -13,17 +13,12 @@ using RenvaTra.Modules.KungFurys;
 namespace Example
 {
 	/// <summary>
-	/// The host's part: builds the game's scene, sets its fields and plays it at 30 frames a
-	/// second until Application.Quit is asked or the frames run out.
+	/// The host's part: builds the game's scene, sets its fields and plays it at 30 frames a second.
 	/// </summary>
 	public class Program
 	{
 		private static HashSet<GameObject> started = new HashSet<GameObject>();
 
-		/// <summary>
-		/// Arguments: the number of frames (150 by default) and the platform (LinuxPlayer by
-		/// default, or Android, IPhonePlayer).
-		/// </summary>
 		public static void Main(string[] args)
 		{
 			int frames = 150;
@@ -41,14 +36,10 @@ namespace Example
 			Console.WriteLine("Stopped after " + Play(frames) + " frames" + (Application.quitRequested ? ": quit asked." : "."));
 		}
 
-		/// <summary>
-		/// Empties the world and builds the scene as the game's scene holds it.
-		/// </summary>
 		public static void Build(RuntimePlatform platform)
 		{
 			GameObject.all.Clear();
 			started.Clear();
-			Time.time = 0f;
 			Application.platform = platform;
 			Application.quitRequested = false;
 
@@ -66,10 +57,9 @@ namespace Example
 			main.AddComponent<HelloUnityAnalytics>();
 			Child("Splash Screen", main).SetActive(false);
 
-			List<AudioItem> items = new List<AudioItem>();
-			items.Add(new AudioItem { id = "hudBlopp", clip = new AudioClip(), channel = "hudSFX", bus = "hud" });
-			items.Add(new AudioItem { id = "sfxCoin", clip = new AudioClip(), channel = "sfx", bus = "sfx" });
-			Set(new GameObject("AudioManager").AddComponent<AudioManager>(), "items", items);
+			Set(new GameObject("AudioManager").AddComponent<AudioManager>(), "items", new List<AudioItem> {
+				new AudioItem { id = "hudBlopp", clip = new AudioClip(), channel = "hudSFX", bus = "hud" },
+				new AudioItem { id = "sfxCoin", clip = new AudioClip(), channel = "sfx", bus = "sfx" } });
 
 			GameObject arcadeObject = new GameObject("Arcade");
 			Arcade arcade = arcadeObject.AddComponent<Arcade>();
@@ -92,33 +82,22 @@ namespace Example
 			kungFuryObject.AddComponent<AudioTrigger>();
 		}
 
-		/// <summary>
-		/// Plays frames until Application.Quit is asked or the frames run out; returns how many.
-		/// </summary>
 		public static int Play(int frames)
 		{
 			int played = 0;
-			while (played < frames && !Application.quitRequested)
-			{
+			for (; played < frames && !Application.quitRequested; ++played)
 				Frame();
-				played++;
-			}
 			return played;
 		}
 
-		/// <summary>
-		/// One frame: Awake then Start on objects new to it, then Update, LateUpdate and
-		/// FixedUpdate on every active object; the input of the frame is then let go.
-		/// </summary>
 		public static void Frame()
 		{
 			Time.deltaTime = 1f / 30f;
 			List<GameObject> fresh = Active().FindAll(delegate(GameObject g) { return started.Add(g); });
 			Send(fresh, "Awake");
 			Send(fresh, "Start");
-			Send(Active(), "Update");
-			Send(Active(), "LateUpdate");
-			Send(Active(), "FixedUpdate");
+			foreach (string message in new string[] { "Update", "LateUpdate", "FixedUpdate" })
+				Send(Active(), message);
 
 			Input.keysUp.Clear();
 			Input.buttonsDown.Clear();
@@ -127,9 +106,6 @@ namespace Example
 			Time.time += Time.deltaTime;
 		}
 
-		/// <summary>
-		/// Sets a field as the scene would, private ones included.
-		/// </summary>
 		public static void Set(object target, string field, object value)
 		{
 			target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);

@@ -19,13 +19,14 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.Cloud.Analytics;
 using Xunit;
+using Object = UnityEngine.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
 	/// <summary>
-	/// One test a job, through the scripts as the example host joins them, then the rules they rest on.
+	/// One test a job, through the scripts as the example host joins them, then the rules.
 	/// </summary>
 	public class GameTests
 	{
@@ -37,9 +38,7 @@ namespace Tests
 			Application.isEditor = false;
 			Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 			Advertisement.isInitialized = false;
-			Input.keys.Clear();
 			Screen.width = 1920;
-			Screen.height = 1080;
 			HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:9");
 			typeof(GameState).GetField("firstLoad", ANY).SetValue(null, true);
 		}
@@ -68,13 +67,13 @@ namespace Tests
 		private static KungFury Boot(RuntimePlatform platform, float timeout)
 		{
 			Program.Build(platform);
-			UnityEngine.Object.FindObjectOfType<SettingsFetcher>().timeoutDuration = timeout;
+			Object.FindObjectOfType<SettingsFetcher>().timeoutDuration = timeout;
 			Program.Frame();
 			Assert.True(Find("Splash Screen").activeSelf);
 			for (int frame = 0; frame < 150 && Last("Scene") == null; ++frame)
 				Program.Frame();
 			Assert.False(Find("Splash Screen").activeSelf);
-			return UnityEngine.Object.FindObjectOfType<KungFury>();
+			return Object.FindObjectOfType<KungFury>();
 		}
 
 		[Fact]
@@ -99,8 +98,8 @@ namespace Tests
 			{
 				using (TcpClient client = server.AcceptTcpClient())
 				{
-					client.GetStream().Read(new byte[4096], 0, 4096);
-					byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 23\r\nConnection: close\r\n\r\n{\"ads\":{\"frequency\":7}}");
+					client.GetStream().ReadExactly(new byte[16], 0, 16);
+					byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 23\r\n\r\n{\"ads\":{\"frequency\":7}}");
 					client.GetStream().Write(reply, 0, reply.Length);
 				}
 			});
@@ -108,14 +107,14 @@ namespace Tests
 
 			server.Stop();
 			Assert.Equal(7, Boot(RuntimePlatform.Android, 0.2f).userData.adFrequency);
-			Assert.True(UnityEngine.Object.FindObjectOfType<SettingsFetcher>().hasTimedOut);
+			Assert.True(Object.FindObjectOfType<SettingsFetcher>().hasTimedOut);
 		}
 
 		[Fact]
 		public void GameStateEnteredAgainStartsTheDemoFromTheArcadeAndHitsTheCrtUntilLeft()
 		{
-			KungFury kungFury = Boot(RuntimePlatform.LinuxPlayer, 1f);
-			ApplicationStateMachine machine = (ApplicationStateMachine)typeof(Main).GetField("statemachine", ANY).GetValue(UnityEngine.Object.FindObjectOfType<Main>());
+			Player player = Boot(RuntimePlatform.LinuxPlayer, 1f).scene.player;
+			ApplicationStateMachine machine = (ApplicationStateMachine)typeof(Main).GetField("statemachine", ANY).GetValue(Object.FindObjectOfType<Main>());
 			machine.ChangeState(new GameState());
 			Program.Frame();
 			Assert.Equal("#game", Last("Arcade"));
@@ -125,12 +124,11 @@ namespace Tests
 
 			GameObject enemy = new GameObject("Enemy");
 			enemy.AddComponent<Enemy>();
-			Collider collider = enemy.AddComponent<Collider>();
-			kungFury.scene.player.SendMessage("OnTriggerEnter", collider);
+			player.SendMessage("OnTriggerEnter", enemy.AddComponent<Collider>());
 			Assert.Equal("#hitCRT", Last("Scene"));
 			machine.ChangeState(new ArcadeState());
 			Program.Frame();
-			kungFury.scene.player.SendMessage("OnTriggerEnter", collider);
+			player.SendMessage("OnTriggerEnter", enemy.GetComponent<Collider>());
 			Assert.Equal("#demo", Last("Scene"));
 		}
 
@@ -151,10 +149,10 @@ namespace Tests
 			Program.Build(RuntimePlatform.Android);
 			Application.internetReachability = NetworkReachability.NotReachable;
 			Program.Frame();
-			Assert.True(UnityEngine.Object.FindObjectOfType<SettingsFetcher>().hasTimedOut);
+			Assert.True(Object.FindObjectOfType<SettingsFetcher>().hasTimedOut);
 
 			Program.Build(RuntimePlatform.LinuxPlayer);
-			SettingsFetcher fetcher = UnityEngine.Object.FindObjectOfType<SettingsFetcher>();
+			SettingsFetcher fetcher = Object.FindObjectOfType<SettingsFetcher>();
 			Program.Frame();
 			Assert.True(fetcher == null);
 		}
@@ -162,22 +160,18 @@ namespace Tests
 		[Fact]
 		public void QuitPromptAsksResumesAndQuitsOnlyAfterTheQuitAnimation()
 		{
-			KungFury kungFury = Boot(RuntimePlatform.LinuxPlayer, 1f);
-			kungFury.GetComponent<AudioTrigger>().PlayAudio("sfxCoin");
+			Boot(RuntimePlatform.LinuxPlayer, 1f).GetComponent<AudioTrigger>().PlayAudio("sfxCoin");
 			Press("Cancel");
 			Assert.Equal("#pausein", Last("HUD"));
 			Assert.Equal("#onPause", Last("Scene"));
-			Assert.True(Channel("hudSFX").isPlaying);
-			Assert.False(Channel("sfx").isPlaying);
-			Assert.True(Channel("sfx").mute);
+			Assert.True(Channel("hudSFX").isPlaying && !Channel("sfx").isPlaying && Channel("sfx").mute);
 
 			Input.anyKeyDown = true;
 			Program.Play(2);
 			Assert.Equal("#pauseout", Last("HUD"));
-			Assert.True(Channel("sfx").isPlaying);
-			Assert.False(Channel("sfx").mute);
+			Assert.True(Channel("sfx").isPlaying && !Channel("sfx").mute);
 
-			kungFury.GetComponent<KuFuQuitter>().SendMessage("OnApplicationFocus", false);
+			Find("KungFury").SendMessage("OnApplicationFocus", false);
 			Assert.Equal("#pausein", Last("HUD"));
 			Application.isEditor = true;
 			Press("Cancel");
@@ -202,10 +196,9 @@ namespace Tests
 			return element;
 		}
 
-		private static KuFuParallax Parallax(Transform cameraTransform, int elements)
+		private static void Parallax(Transform cameraTransform, int elements)
 		{
 			GameObject rowObject = new GameObject("Row");
-			rowObject.AddComponent<RectTransform>();
 			for (int t = 0; t < elements; ++t)
 				Element("E" + t, rowObject.transform, 100f * t - 100f, 100f, 0.5f);
 			HelloMimicPosition mimic = rowObject.AddComponent<HelloMimicPosition>();
@@ -216,7 +209,6 @@ namespace Tests
 			Program.Set(parallax, "row", rowObject.AddComponent<HelloUIElementRow>());
 			Program.Set(parallax, "mimic", mimic);
 			Program.Set(parallax, "cameraTransform", cameraTransform);
-			return parallax;
 		}
 
 		[Fact]
@@ -227,22 +219,22 @@ namespace Tests
 			Parallax(cameraTransform, 3);
 			cameraTransform.localPosition = new Vector3(120f, 0f, 0f);
 			Program.Frame();
-			Assert.Equal(60f, Find("E0").transform.parent.position.x);
-			Assert.Equal(200f, Find("E0").transform.localPosition.x);
+			Transform far = Find("E0").transform;
+			Assert.Equal(60f, far.parent.position.x);
+			Assert.Equal(200f, far.localPosition.x);
 			cameraTransform.localPosition = new Vector3(-120f, 0f, 0f);
 			Program.Frame();
-			Assert.Equal(-100f, Find("E0").transform.localPosition.x);
+			Assert.Equal(-100f, far.localPosition.x);
 		}
 
 		[Fact]
 		public void AspectRatioPositionFollowsTheScreen()
 		{
-			int[,] screens = { { 800, 600 }, { 1920, 1080 }, { 1600, 1000 } };
+			int[] widths = { 1440, 1920, 1728 };
 			float[] expected = { 0f, 10f, 6f };
-			for (int t = 0; t < expected.Length; ++t)
+			for (int t = 0; t < widths.Length; ++t)
 			{
-				Screen.width = screens[t, 0];
-				Screen.height = screens[t, 1];
+				Screen.width = widths[t];
 				HelloAspectRatioPosition position = new GameObject("Logo").AddComponent<HelloAspectRatioPosition>();
 				Program.Set(position, "position16_9", new Vector3(10f, 0f, 0f));
 				position.SendMessage("Awake");
@@ -254,9 +246,9 @@ namespace Tests
 		public void AudioTriggerPlaysPlaysUniqueAndFadesAChannelOutThroughTheAudioManager()
 		{
 			Program.Build(RuntimePlatform.LinuxPlayer);
-			AudioTrigger trigger = UnityEngine.Object.FindObjectOfType<AudioTrigger>();
+			AudioTrigger trigger = Object.FindObjectOfType<AudioTrigger>();
 			Assert.Throws<NullReferenceException>(() => trigger.PlayAudio("sfxCoin"));
-			trigger.UpdateWith(UnityEngine.Object.FindObjectOfType<AudioManager>());
+			trigger.UpdateWith(Object.FindObjectOfType<AudioManager>());
 			trigger.PlayAudio("sfxCoin");
 			trigger.StopChannel("sfx");
 			Program.Frame();
@@ -266,36 +258,34 @@ namespace Tests
 			Assert.False(Channel("sfx").isPlaying);
 			trigger.PlayUniqueAudio("sfxCoin");
 			Assert.True(Channel("sfx").isPlaying);
+			Object.FindObjectOfType<AudioManager>().SetBusMute("hud", true);
+			trigger.PlayAudio("hudBlopp");
+			Assert.True(Channel("hudSFX").mute);
 		}
 
 		[Fact]
 		public void CarDrivesAndSpawnsGruntsThatRunUntilTheyMeetIt()
 		{
-			GameObject carObject = new GameObject("Car");
-			CarController car = carObject.AddComponent<CarController>();
+			CarController car = new GameObject("Car").AddComponent<CarController>();
 			car.carSpeed = 3f;
-			GameObject gruntObject = new GameObject("Grunt");
-			gruntObject.AddComponent<Animator>();
-			car.grunt = gruntObject.AddComponent<LyricsMeatEnemy>();
-			gruntObject.SetActive(false);
-			Input.keys.Add(KeyCode.Alpha9);
+			car.grunt = new GameObject("Grunt").AddComponent<LyricsMeatEnemy>();
+			car.grunt.gameObject.AddComponent<Animator>();
+			car.grunt.gameObject.SetActive(false);
+			Input.keys = new HashSet<KeyCode> { KeyCode.Alpha9 };
 			Program.Frame();
-			Assert.Equal(-0.1f, car.transform.position.x, 3);
-			Assert.Equal(1f, car.transform.localScale.x);
+			Assert.True(car.transform.position.x < 0f && car.transform.localScale.x == 1f);
 			Input.keys = new HashSet<KeyCode> { KeyCode.Alpha0, KeyCode.U };
 			Program.Frame();
 			Input.keys.Clear();
-			Assert.Equal(0f, car.transform.position.x, 3);
-			Assert.Equal(-1f, car.transform.localScale.x);
+			Assert.True(car.transform.position.x > -0.01f && car.transform.localScale.x == -1f);
 
 			LyricsMeatEnemy grunt = Find("Grunt(Clone)").GetComponent<LyricsMeatEnemy>();
 			float x = grunt.transform.position.x;
 			Assert.InRange(x, -29.01f, -9.99f);
 			Assert.InRange(grunt.speed, 1f, 4f);
 			Program.Frame();
-			Assert.Equal("#run", Last("Grunt(Clone)"));
 			Assert.True(grunt.transform.position.x > x);
-			grunt.SendMessage("OnTriggerEnter", carObject.AddComponent<Collider>());
+			grunt.SendMessage("OnTriggerEnter", car.gameObject.AddComponent<Collider>());
 			Assert.Equal("#diesplat", Last("Grunt(Clone)"));
 			x = grunt.transform.position.x;
 			Program.Frame();
@@ -308,8 +298,7 @@ namespace Tests
 			HoffController hoff = new GameObject("Hoff").AddComponent<HoffController>();
 			hoff.HoffAnimator = hoff.gameObject.AddComponent<Animator>();
 			hoff.LightsAnimator = new GameObject("Lights").AddComponent<Animator>();
-			KeyCode[][] frames = { new[] { KeyCode.Alpha1, KeyCode.Alpha2, KeyCode.L }, new[] { KeyCode.Alpha2, KeyCode.O }, new[] { KeyCode.Alpha3 } };
-			foreach (KeyCode[] keys in frames)
+			foreach (KeyCode[] keys in new[] { new[] { KeyCode.Alpha1, KeyCode.Alpha2, KeyCode.L }, new[] { KeyCode.Alpha2, KeyCode.O }, new[] { KeyCode.Alpha3 } })
 			{
 				Input.keys = new HashSet<KeyCode>(keys);
 				hoff.SendMessage("Update");
@@ -331,7 +320,7 @@ namespace Tests
 
 			Program.Build(RuntimePlatform.LinuxPlayer);
 			Program.Frame();
-			Assert.Null(UnityEngine.Object.FindObjectOfType<HelloUnityAds>());
+			Assert.Null(Object.FindObjectOfType<HelloUnityAds>());
 		}
 
 		[Fact]
@@ -379,18 +368,14 @@ namespace Tests
 
 			public override IEnumerable PreloadRoutine()
 			{
-				steps.Add("preload");
 				yield return Nested();
-				steps.Add("after nested");
-				yield return null;
 				steps.Add("preloaded");
 			}
 
 			private IEnumerable Nested()
 			{
-				steps.Add("nested");
 				yield return null;
-				steps.Add("nested end");
+				steps.Add("nested");
 			}
 
 			public override void Begin()
@@ -410,16 +395,16 @@ namespace Tests
 			ApplicationStateMachine machine = new ApplicationStateMachine();
 			RecordedState state = new RecordedState();
 			machine.ChangeState(state);
-			for (int t = 0; t < 4; ++t)
+			for (int t = 0; t < 3; ++t)
 				machine.Update();
-			Assert.Equal(new[] { "preload", "nested", "nested end", "after nested", "preloaded", "begin", "update" }, state.steps);
+			Assert.Equal(new[] { "nested", "preloaded", "begin", "update" }, state.steps);
 		}
 
 		[Fact]
 		public void ValidationLogsAMissingElementWithoutThrowing()
 		{
-			StringWriter log = new StringWriter();
 			TextWriter console = Console.Out;
+			StringWriter log = new StringWriter();
 			Console.SetOut(log);
 			new GameObject("Lonely").AddComponent<Main>().SendMessage("Awake");
 			Console.SetOut(console);

@@ -8,9 +8,6 @@ public static class Unibiller
 {
 	public static event Action<PurchaseEvent> onPurchaseCompleteEvent;
 
-	/// <summary>
-	/// Raises the purchase event; nothing here calls it by itself.
-	/// </summary>
 	public static void CompletePurchase(PurchaseEvent purchaseEvent)
 	{
 		if (onPurchaseCompleteEvent != null)

@@ -1,11 +1,11 @@
-// Unity engine stand-in: an animator that keeps the triggers set on it (nothing animates).
+// Unity engine stand-in.
 using System.Collections.Generic;
 using System.Collections.Immutable;
 
 namespace UnityEngine
 {
 	/// <summary>
-	/// Keeps the triggers set, in order, for the host to read.
+	/// Keeps the triggers set, in order, for the host to read; nothing animates.
 	/// </summary>
 	public class Animator : Component
 	{
@@ -35,12 +35,17 @@ namespace UnityEngine
 			return new AnimatorStateInfo();
 		}
 
-		/// <summary>
-		/// Never: nothing animates.
-		/// </summary>
 		public bool IsInTransition(int layerIndex)
 		{
 			return false;
 		}
+	}
+
+	/// <summary>
+	/// How far the current animation has played.
+	/// </summary>
+	public struct AnimatorStateInfo
+	{
+		public float normalizedTime;
 	}
 }

@@ -1,4 +1,4 @@
-// Unity engine stand-in: the running player.
+// Unity engine stand-in.
 using System.IO;
 
 namespace UnityEngine
@@ -13,9 +13,6 @@ namespace UnityEngine
 		public static bool isEditor;
 		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 
-		/// <summary>
-		/// Set by Quit; the host stops on it.
-		/// </summary>
 		public static bool quitRequested;
 
 		public static void Quit()
@@ -23,9 +20,6 @@ namespace UnityEngine
 			quitRequested = true;
 		}
 
-		/// <summary>
-		/// No renderer: writes an empty placeholder file at the path.
-		/// </summary>
 		public static void CaptureScreenshot(string filename, int superSize)
 		{
 			string folder = Path.GetDirectoryName(filename);
@@ -33,5 +27,25 @@ namespace UnityEngine
 				Directory.CreateDirectory(folder);
 			File.WriteAllBytes(filename, new byte[0]);
 		}
+	}
+
+	/// <summary>
+	/// Where the player runs.
+	/// </summary>
+	public enum RuntimePlatform
+	{
+		LinuxPlayer,
+		Android,
+		IPhonePlayer,
+	}
+
+	/// <summary>
+	/// Network reachability.
+	/// </summary>
+	public enum NetworkReachability
+	{
+		NotReachable,
+		ReachableViaCarrierDataNetwork,
+		ReachableViaLocalAreaNetwork,
 	}
 }

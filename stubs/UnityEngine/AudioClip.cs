@@ -1,8 +1,8 @@
-// Unity engine stand-in: a sound (a blank placeholder).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A sound.
+	/// A sound (a blank placeholder).
 	/// </summary>
 	public class AudioClip : Object
 	{

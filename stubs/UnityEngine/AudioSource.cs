@@ -1,43 +1,39 @@
-// Unity engine stand-in: an audio source as plain state (no sound).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// Plays a clip: playing, paused or stopped, with volume and mute.
+	/// Plays a clip as plain state, no sound: playing, paused or stopped, with volume and mute.
 	/// </summary>
 	public class AudioSource : Component
 	{
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool mute;
-		private bool playing;
 		private bool paused;
 
-		public bool isPlaying
-		{
-			get { return playing; }
-		}
+		public bool isPlaying { get; private set; }
 
 		public void Play()
 		{
-			playing = true;
+			isPlaying = true;
 			paused = false;
 		}
 
 		public void Stop()
 		{
-			playing = false;
+			isPlaying = false;
 			paused = false;
 		}
 
 		public void Pause()
 		{
-			paused = playing;
-			playing = false;
+			paused = isPlaying;
+			isPlaying = false;
 		}
 
 		public void UnPause()
 		{
-			playing = playing || paused;
+			isPlaying = isPlaying || paused;
 			paused = false;
 		}
 	}

@@ -1,8 +1,8 @@
-// Unity engine stand-in: a camera (nothing renders).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A camera component.
+	/// A camera; nothing renders.
 	/// </summary>
 	public class Camera : Component
 	{

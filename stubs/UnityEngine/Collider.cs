@@ -1,8 +1,8 @@
-// Unity engine stand-in: a collider (no physics: the host sends OnTriggerEnter).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A collider component.
+	/// A collider; no physics: the host sends OnTriggerEnter.
 	/// </summary>
 	public class Collider : Component
 	{

@@ -1,4 +1,4 @@
-// Unity engine stand-in: the base of components.
+// Unity engine stand-in.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -26,9 +26,6 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
-		/// <summary>
-		/// The T components of this object and all below it; T may be an interface.
-		/// </summary>
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
 			List<T> found = new List<T>();

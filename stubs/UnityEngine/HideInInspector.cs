@@ -1,4 +1,4 @@
-// Unity engine stand-in: hides a field from the editor.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>

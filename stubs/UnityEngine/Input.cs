@@ -1,4 +1,4 @@
-// Unity engine stand-in: input, whose state the host sets each frame.
+// Unity engine stand-in.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -33,5 +33,39 @@ namespace UnityEngine
 		{
 			return buttonsDown.Contains(buttonName);
 		}
+	}
+
+	/// <summary>
+	/// Keyboard keys.
+	/// </summary>
+	public enum KeyCode
+	{
+		Alpha0,
+		Alpha1,
+		Alpha2,
+		Alpha3,
+		Alpha9,
+		L,
+		O,
+		U,
+		X,
+	}
+
+	/// <summary>
+	/// One touch and its phase.
+	/// </summary>
+	public struct Touch
+	{
+		public TouchPhase phase;
+	}
+
+	/// <summary>
+	/// Where a touch is in its life.
+	/// </summary>
+	public enum TouchPhase
+	{
+		Began,
+		Moved,
+		Ended,
 	}
 }

@@ -1,4 +1,4 @@
-// Unity engine stand-in: a material.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>

@@ -1,8 +1,8 @@
-// Unity engine stand-in: the base of scripts; the host calls their messages.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A script component.
+	/// A script component; the host calls its messages.
 	/// </summary>
 	public class MonoBehaviour : Component
 	{

@@ -1,4 +1,4 @@
-// Unity engine stand-in: the base of engine objects.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
@@ -6,14 +6,9 @@ namespace UnityEngine
 	/// </summary>
 	public class Object
 	{
-		private string objectName;
 		private bool destroyed;
 
-		public virtual string name
-		{
-			get { return objectName; }
-			set { objectName = value; }
-		}
+		public virtual string name { get; set; }
 
 		public static bool operator ==(Object a, Object b)
 		{
@@ -29,29 +24,17 @@ namespace UnityEngine
 			return !(a == b);
 		}
 
-		/// <summary>
-		/// Gone at once: a component leaves its object, an object leaves the world.
-		/// </summary>
 		public static void Destroy(Object target)
 		{
-			target.destroyed = true;
-			Component component = target as Component;
-			if ((object)component != null)
-				component.gameObject.components.Remove(component);
-			else
-				GameObject.all.Remove(target as GameObject);
+			Component component = (Component)target;
+			component.gameObject.components.Remove(component);
+			component.destroyed = true;
 		}
 
-		/// <summary>
-		/// Nothing to do: no scene is ever unloaded here.
-		/// </summary>
 		public static void DontDestroyOnLoad(Object target)
 		{
 		}
 
-		/// <summary>
-		/// Clones the original's object with all its components, placed at position.
-		/// </summary>
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			Component source = original as Component;

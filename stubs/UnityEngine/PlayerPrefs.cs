@@ -1,10 +1,10 @@
-// Unity engine stand-in: stored preferences, kept in memory.
+// Unity engine stand-in.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
 	/// <summary>
-	/// Integers stored by key.
+	/// Integers stored by key, kept in memory.
 	/// </summary>
 	public static class PlayerPrefs
 	{
@@ -22,9 +22,6 @@ namespace UnityEngine
 			values[key] = value;
 		}
 
-		/// <summary>
-		/// Nothing to write: the values live in memory.
-		/// </summary>
 		public static void Save()
 		{
 		}

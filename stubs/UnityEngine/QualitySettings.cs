@@ -1,8 +1,8 @@
-// Unity engine stand-in: quality settings (nothing renders).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// Rendering quality.
+	/// Rendering quality; nothing renders.
 	/// </summary>
 	public static class QualitySettings
 	{

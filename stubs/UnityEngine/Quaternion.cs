@@ -1,14 +1,11 @@
-// Unity engine stand-in: a rotation (nothing rotates here).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A rotation.
+	/// A rotation; nothing rotates here.
 	/// </summary>
 	public struct Quaternion
 	{
-		public static Quaternion identity
-		{
-			get { return new Quaternion(); }
-		}
+		public static readonly Quaternion identity = new Quaternion();
 	}
 }

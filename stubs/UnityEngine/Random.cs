@@ -1,4 +1,4 @@
-// Unity engine stand-in: random numbers.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
@@ -8,9 +8,6 @@ namespace UnityEngine
 	{
 		private static System.Random random = new System.Random();
 
-		/// <summary>
-		/// The upper bound is excluded.
-		/// </summary>
 		public static int Range(int min, int max)
 		{
 			return random.Next(min, max);

@@ -1,4 +1,4 @@
-// Unity engine stand-in: a rectangle's size.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>

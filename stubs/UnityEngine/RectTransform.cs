@@ -1,4 +1,4 @@
-// Unity engine stand-in: a UI element's transform.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>

@@ -1,8 +1,8 @@
-// Unity engine stand-in: a texture a camera renders into (no pixels).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A render target.
+	/// A render target (no pixels).
 	/// </summary>
 	public class RenderTexture : Texture
 	{

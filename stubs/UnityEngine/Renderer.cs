@@ -1,8 +1,8 @@
-// Unity engine stand-in: a renderer (nothing renders).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// Holds the material it would draw with.
+	/// Holds the material it would draw with; nothing renders.
 	/// </summary>
 	public class Renderer : Component
 	{

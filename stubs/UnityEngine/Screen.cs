@@ -1,4 +1,4 @@
-// Unity engine stand-in: the screen's size, set by the host.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>

@@ -1,8 +1,8 @@
-// Unity engine stand-in: marks a field the editor sets; the host sets it here.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A field set from the scene.
+	/// A field set from the scene; the host sets it here.
 	/// </summary>
 	public class SerializeField : System.Attribute
 	{

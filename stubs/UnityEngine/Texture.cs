@@ -1,8 +1,8 @@
-// Unity engine stand-in: a texture (no pixels).
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
-	/// A texture.
+	/// A texture (no pixels).
 	/// </summary>
 	public class Texture : Object
 	{

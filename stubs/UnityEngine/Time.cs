@@ -1,4 +1,4 @@
-// Unity engine stand-in: frame time, set by the host.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>

@@ -1,10 +1,10 @@
-// Unity engine stand-in: position in a hierarchy (no rotation; scale is kept, not applied).
+// Unity engine stand-in.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
 	/// <summary>
-	/// Parent, children and position of a game object.
+	/// Parent, children and position of a game object; no rotation, and scale is not applied.
 	/// </summary>
 	public class Transform : Component
 	{

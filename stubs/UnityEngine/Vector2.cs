@@ -1,4 +1,4 @@
-// Unity engine stand-in: a 2D vector.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-// Unity engine stand-in: a 3D vector.
+// Unity engine stand-in.
 namespace UnityEngine
 {
 	/// <summary>
@@ -17,20 +17,9 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero
-		{
-			get { return new Vector3(0f, 0f, 0f); }
-		}
-
-		public static Vector3 left
-		{
-			get { return new Vector3(-1f, 0f, 0f); }
-		}
-
-		public static Vector3 right
-		{
-			get { return new Vector3(1f, 0f, 0f); }
-		}
+		public static readonly Vector3 zero = new Vector3(0f, 0f, 0f);
+		public static readonly Vector3 left = new Vector3(-1f, 0f, 0f);
+		public static readonly Vector3 right = new Vector3(1f, 0f, 0f);
 
 		public static Vector3 operator +(Vector3 a, Vector3 b)
 		{
@@ -57,9 +46,6 @@ namespace UnityEngine
 			return !(a == b);
 		}
 
-		/// <summary>
-		/// The step t is clamped to 0..1.
-		/// </summary>
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
 		{
 			t = System.Math.Clamp(t, 0f, 1f);

@@ -1,11 +1,11 @@
-// Unity engine stand-in: a web request, a real HTTP GET.
+// Unity engine stand-in.
 using System.Net.Http;
 using System.Threading.Tasks;
 
 namespace UnityEngine
 {
 	/// <summary>
-	/// GETs the URL in the background; a new client per request, so the proxy setting applies.
+	/// A real HTTP GET in the background; a new client per request, so the proxy setting applies.
 	/// </summary>
 	public class WWW
 	{

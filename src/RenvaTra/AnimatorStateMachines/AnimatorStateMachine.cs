@@ -16,9 +16,7 @@ namespace RenvaTra.AnimatorStateMachines
 			ChangeState(state, null);
 		}
 
-		/// <summary>
-		/// onDone runs from a later Update, once the Animator is not in transition.
-		/// </summary>
+		// onDone runs from a later Update, once the Animator is not in transition.
 		public void ChangeState(string state, Action onDone)
 		{
 			GetComponent<Animator>().SetTrigger(state);

@@ -42,10 +42,7 @@ namespace RenvaTra.Applications
 			machine.ChangeState(state);
 		}
 
-		/// <summary>
-		/// Hands over the loaded module of type T; when none is loaded, adds one to a new object
-		/// named after T, kept across loads.
-		/// </summary>
+		// Hands over the loaded module of type T; when none is loaded, adds one to a new object named after T, kept across loads.
 		protected IEnumerable LoadOrGetModule<T>(Action<T> onLoaded) where T : MonoBehaviour, new()
 		{
 			T module = UnityEngine.Object.FindObjectOfType<T>();

@@ -14,10 +14,7 @@ namespace RenvaTra.Applications
 		private Stack<IEnumerator> routines = new Stack<IEnumerator>();
 		private bool begun;
 
-		/// <summary>
-		/// The change starts at the next Update: unload the current state, preload the new one,
-		/// then Begin.
-		/// </summary>
+		// The change starts at the next Update: unload the current state, preload the new one, then Begin.
 		public void ChangeState(ApplicationState state)
 		{
 			nextState = state;
@@ -58,10 +55,7 @@ namespace RenvaTra.Applications
 			state.Begin();
 		}
 
-		/// <summary>
-		/// A yielded IEnumerable runs to its end before its routine goes on; any other value waits
-		/// one frame.
-		/// </summary>
+		// A yielded IEnumerable runs to its end before its routine goes on; any other value waits one frame.
 		private void Step()
 		{
 			while (routines.Count > 0)

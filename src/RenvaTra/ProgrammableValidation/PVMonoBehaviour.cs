@@ -24,10 +24,7 @@ namespace RenvaTra.ProgrammableValidation
 			return GetElement<T>(null);
 		}
 
-		/// <summary>
-		/// The first T in this object's hierarchy, inactive ones included, on an object of that
-		/// name when one is given.
-		/// </summary>
+		// The first T in this object's hierarchy, inactive ones included, on an object of that name when one is given.
 		protected T GetElement<T>(string elementName)
 		{
 			T[] found = GetComponentsInChildren<T>(true);

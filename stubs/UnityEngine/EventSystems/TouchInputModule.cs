@@ -1,4 +1,4 @@
-// Unity engine stand-in: UI event handling (no UI here).
+// Unity engine stand-in.
 namespace UnityEngine.EventSystems
 {
 	/// <summary>

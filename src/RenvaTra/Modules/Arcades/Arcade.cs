@@ -43,9 +43,6 @@ namespace RenvaTra.Modules.Arcades
 			stateMachine.ChangeState("#menu");
 		}
 
-		/// <summary>
-		/// onReached runs once "#game" is reached.
-		/// </summary>
 		public void GotoGameState(Action onReached)
 		{
 			stateMachine.ChangeState("#game", onReached);

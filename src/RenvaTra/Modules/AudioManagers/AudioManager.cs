@@ -46,9 +46,6 @@ namespace RenvaTra.Modules.AudioManagers
 			source.Play();
 		}
 
-		/// <summary>
-		/// Does nothing while the item already plays on its channel.
-		/// </summary>
 		public void PlayUnique(string audioItemID)
 		{
 			AudioItem item = Find(audioItemID);
@@ -59,9 +56,7 @@ namespace RenvaTra.Modules.AudioManagers
 			Play(audioItemID);
 		}
 
-		/// <summary>
-		/// Fades the channel out over fade seconds, then stops it; 0 stops it at once.
-		/// </summary>
+		// Fades the channel out over fade seconds, then stops it; 0 stops it at once.
 		public void StopChannel(string channel, float fade)
 		{
 			foreach (AudioSource source in Sources(channel))
@@ -86,9 +81,6 @@ namespace RenvaTra.Modules.AudioManagers
 				source.UnPause();
 		}
 
-		/// <summary>
-		/// Mutes what plays on the bus now and what is played on it later.
-		/// </summary>
 		public void SetBusMute(string bus, bool mute)
 		{
 			if (mute)
@@ -121,15 +113,13 @@ namespace RenvaTra.Modules.AudioManagers
 			return items.Find(delegate(AudioItem item) { return item.id == audioItemID; });
 		}
 
-		private List<AudioSource> Sources(string channel)
+		private IEnumerable<AudioSource> Sources(string channel)
 		{
-			List<AudioSource> found = new List<AudioSource>();
 			foreach (KeyValuePair<string, AudioSource> named in channels)
 			{
 				if (channel == ALL_CHANNELS || channel == named.Key)
-					found.Add(named.Value);
+					yield return named.Value;
 			}
-			return found;
 		}
 	}
 }

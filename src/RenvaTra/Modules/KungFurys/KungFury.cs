@@ -16,9 +16,6 @@ namespace RenvaTra.Modules.KungFurys
 		private Camera arcadeCamera;
 		private Collider panelCollider;
 
-		/// <summary>
-		/// Hands the audio to everything in the hierarchy preloaded with it, and to the quit prompt.
-		/// </summary>
 		public IEnumerable Preload(Camera arcadeCamera, Collider panelCollider, IAudioProvider audio)
 		{
 			this.arcadeCamera = arcadeCamera;

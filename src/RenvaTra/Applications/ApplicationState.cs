@@ -42,7 +42,8 @@ namespace RenvaTra.Applications
 			machine.ChangeState(state);
 		}
 
-		// Hands over the loaded module of type T; when none is loaded, adds one to a new object named after T, kept across loads.
+		// Hands over the loaded module of type T; when none is loaded, adds one to a new object
+		// named after T, kept across loads.
 		protected IEnumerable LoadOrGetModule<T>(Action<T> onLoaded) where T : MonoBehaviour, new()
 		{
 			T module = UnityEngine.Object.FindObjectOfType<T>();

@@ -24,7 +24,8 @@ namespace RenvaTra.ProgrammableValidation
 			return GetElement<T>(null);
 		}
 
-		// The first T in this object's hierarchy, inactive ones included, on an object of that name when one is given.
+		// The first T in this object's hierarchy, inactive ones included, on an object of that
+		// name when one is given.
 		protected T GetElement<T>(string elementName)
 		{
 			T[] found = GetComponentsInChildren<T>(true);

@@ -114,7 +114,7 @@ public class KuFuQuitter : PVMonoBehaviour
 			onResume();
 			
 		hudASM.ChangeState("#pauseout");
-		kufuASM.ChangeState("#onPause");
+		kufuASM.ChangeState("#onResume");
 
 		if (audioProvider != null)
 		{

@@ -169,6 +169,7 @@ namespace Tests
 			Input.anyKeyDown = true;
 			Program.Play(2);
 			Assert.Equal("#pauseout", Last("HUD"));
+			Assert.Equal("#onResume", Last("Scene"));
 			Assert.True(Channel("sfx").isPlaying && !Channel("sfx").mute);
 
 			Find("KungFury").SendMessage("OnApplicationFocus", false);

@@ -36,8 +36,8 @@ public class CarController : MonoBehaviour {
 			Vector3 newPos = transform.position;
 			// The integer overload excludes the upper bound, so the offset is 10 to 29 units.
 			newPos.x -= Random.Range(10, 30);
-			LyricsMeatEnemy g = GameObject.Instantiate(grunt, newPos, Quaternion.identity) as LyricsMeatEnemy;
-			g.speed = Random.Range(1f, 4f);
+			LyricsMeatEnemy newGrunt = GameObject.Instantiate(grunt, newPos, Quaternion.identity) as LyricsMeatEnemy;
+			newGrunt.speed = Random.Range(1f, 4f);
 		}
 	}
 }

@@ -31,9 +31,8 @@ public class LyricsMeatEnemy : MonoBehaviour
 	}
 	
 	void OnTriggerEnter(Collider other) {
-		CarController c;
-		c = other.transform.GetComponent<CarController>();
-		if(c != null) {
+		CarController car = other.transform.GetComponent<CarController>();
+		if(car != null) {
 			animator.SetTrigger(Animator.StringToHash("#diesplat"));
 			dying = true;
 		}

@@ -26,7 +26,7 @@ using Object = UnityEngine.Object;
 namespace Tests
 {
 	/// <summary>
-	/// One test a job, through the scripts as the example host joins them, then the rules.
+	/// One test a feature, through the scripts as the example host joins them, then the rules.
 	/// </summary>
 	public class GameTests
 	{
